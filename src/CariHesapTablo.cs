@@ -28,9 +28,7 @@ namespace GARNOMEX
         {          
             SqlConnecitonClass.Baglan();
             pcKullanici = System.Environment.MachineName + GetMACAddress();
-            // This count covers every CARILER row, including flagged ones and PEŞİN CARİ, so it
-            // can exceed the grid's row count.
-            label1.Text = sql.CommScalar("SELECT COUNT(*) FROM CARILER").ToString();
+            label1.Text = sql.CommScalar("SELECT COUNT(*) FROM CARILER WHERE c_unvan!='PEŞİN CARİ' AND c_iptal=0").ToString();
             CariDoldur();
         }
 

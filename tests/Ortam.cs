@@ -49,6 +49,11 @@ namespace GARNOMEX.Tests
     {
         protected readonly SqlConnecitonClass sql = new SqlConnecitonClass();
 
+        protected DbTest()
+        {
+            SqlConnecitonClass.Baglan();
+        }
+
         // INSERT INTO tablo (sutunlar) VALUES (degerler...); returns the new row's key (prefix of the first column + "id").
         protected int Ekle(string tablo, string sutunlar, params object[] degerler)
         {
