@@ -44,6 +44,8 @@ namespace GARNOMEX
             dt = sql.ShowTable(sorgu);
             if (dt.Rows.Count > 0)
             {
+                if (aramaTuru == 2)
+                    barkodAra = sql.CommScalar("SELECT mu_stok FROM STOK_MUADIL_KOD WHERE mu_kod=@kod", new System.Data.SqlClient.SqlParameter("@kod", barkodAra)).ToString();
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     stokAdi.Text = dt.Rows[i]["STOK_ADI"].ToString();

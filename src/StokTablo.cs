@@ -322,6 +322,49 @@ namespace GARNOMEX
 
         }
 
+        private void bütünÜrünlerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            System.Collections.Generic.List<string> sutunlar = new System.Collections.Generic.List<string>();
+            for (int i = 0; i < stokGrid.Columns.Count; i++)
+                if (stokGrid.Columns[i].Visible)
+                    sutunlar.Add(stokGrid.Columns[i].FieldName);
+            ExcelYaz(sutunlar.ToArray(), false);
+        }
+
+        private void casTeraziToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ExcelYaz(new string[] { "STOK_NO", "STOK_ADI", "SATIŞ_FİYATI", "STOK_KODU" }, true);
+        }
+
+        private void aclasTeraziToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ExcelYaz(new string[] { "STOK_NO", "STOK_KODU", "STOK_ADI", "SATIŞ_FİYATI" }, true);
+        }
+
+        // Writes a header row and one row per row of the grid; a scale's list takes only the items with a STOK_NO (their PLU).
+        private void ExcelYaz(string[] sutunlar, bool teraziListesi)
+        {
+            SaveFileDialog kaydet = new SaveFileDialog();
+            kaydet.Filter = "Excel Dosyası|*.xlsx";
+            if (kaydet.ShowDialog() != DialogResult.OK) return;
+            Excel.Application excel = new Excel.Application();
+            Excel.Workbook kitap = excel.Workbooks.Add();
+            Excel.Worksheet sayfa = (Excel.Worksheet)kitap.Worksheets[1];
+            for (int j = 0; j < sutunlar.Length; j++)
+                sayfa.Cells[1, j + 1] = sutunlar[j];
+            int satir = 1;
+            for (int i = 0; i < stokGrid.RowCount; i++)
+            {
+                if (teraziListesi && string.IsNullOrEmpty(stokGrid.GetRowCellValue(i, "STOK_NO").ToString())) continue;
+                satir++;
+                for (int j = 0; j < sutunlar.Length; j++)
+                    sayfa.Cells[satir, j + 1] = stokGrid.GetRowCellValue(i, sutunlar[j]);
+            }
+            kitap.SaveAs(kaydet.FileName);
+            kitap.Close();
+            excel.Quit();
+        }
+
         private void stokGrid_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
         {
             if (stokGrid.RowCount != 0)
