@@ -13,6 +13,7 @@ namespace GARNOMEX
         private System.Windows.Forms.TextBox kAdi;
         private DevExpress.XtraEditors.SimpleButton sifreDegis;
         private DevExpress.XtraEditors.SimpleButton kayitOl;
+        private DevExpress.XtraEditors.SimpleButton ayarlar;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.CheckBox beniHatirla;
@@ -260,6 +261,7 @@ namespace GARNOMEX
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Giris));
             this.sifreDegis = new DevExpress.XtraEditors.SimpleButton();
             this.kayitOl = new DevExpress.XtraEditors.SimpleButton();
+            this.ayarlar = new DevExpress.XtraEditors.SimpleButton();
             this.girisYap = new DevExpress.XtraEditors.SimpleButton();
             this.label2 = new System.Windows.Forms.Label();
             this.kSifre = new System.Windows.Forms.TextBox();
@@ -288,6 +290,18 @@ namespace GARNOMEX
             this.sifreDegis.TabIndex = 5;
             this.sifreDegis.Text = "ŞİFRE DEĞİŞTİR";
             this.sifreDegis.Click += new System.EventHandler(this.sifreDegis_Click);
+            // 
+            // ayarlar
+            // 
+            this.ayarlar.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            this.ayarlar.Appearance.Options.UseFont = true;
+            this.ayarlar.Location = new System.Drawing.Point(501, 262);
+            this.ayarlar.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
+            this.ayarlar.Name = "ayarlar";
+            this.ayarlar.Size = new System.Drawing.Size(147, 53);
+            this.ayarlar.TabIndex = 6;
+            this.ayarlar.Text = "AYARLAR";
+            this.ayarlar.Click += new System.EventHandler(this.ayarlar_Click);
             // 
             // kayitOl
             // 
@@ -417,6 +431,7 @@ namespace GARNOMEX
             this.Controls.Add(this.beniHatirla);
             this.Controls.Add(this.pictureBox2);
             this.Controls.Add(this.sifreDegis);
+            this.Controls.Add(this.ayarlar);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.kayitOl);
             this.Controls.Add(this.kAdi);

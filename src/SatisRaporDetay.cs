@@ -198,7 +198,7 @@ namespace GARNOMEX
                     sql.CommScalar("UPDATE STOK SET st_adet=st_adet+CAST(" + adet.Replace(',', '.') + " AS FLOAT) WHERE st_id=" + stok + "");
                     // When the sale has no lines left, its header row in SATISLAR is removed as
                     // well.
-                    if (gridView1.RowCount == 0)
+                    if (Convert.ToInt32(sql.CommScalar("SELECT COUNT(*) FROM SATIS_HAREKETLERI WHERE sts_satis_id=@satis", new System.Data.SqlClient.SqlParameter("@satis", satis))) == 0)
                         sql.CommScalar("DELETE FROM SATISLAR WHERE s_id=" + satis + "");
                     // Finds the already open sales list by form name and reloads it, so its totals
                     // show the changed sale.
@@ -296,7 +296,7 @@ namespace GARNOMEX
                         // Exactly one unit goes back to stock, matching the single unit returned.
                         sql.CommScalar("UPDATE STOK SET st_adet=st_adet+1 WHERE st_id=" + stok + "");
                     }
-                    if (gridView1.RowCount == 0)
+                    if (Convert.ToInt32(sql.CommScalar("SELECT COUNT(*) FROM SATIS_HAREKETLERI WHERE sts_satis_id=@satis", new System.Data.SqlClient.SqlParameter("@satis", satis))) == 0)
                         sql.CommScalar("DELETE FROM SATISLAR WHERE s_id=" + satis + "");
                     var satisRapor = (SatisRaporlari)System.Windows.Forms.Application.OpenForms["SatisRaporlari"];
                     if (kod != 1)
@@ -343,7 +343,7 @@ namespace GARNOMEX
                     sql.CommScalar("UPDATE CARILER SET c_bakiye=CAST('" + toplam.ToString().Replace(',', '.') + "' AS FLOAT) WHERE c_id=" + unvan + "");
                     // The full quantity that was read before the delete goes back to stock.
                     sql.CommScalar("UPDATE STOK SET st_adet=st_adet+CAST('" + adet.Replace(',', '.') + "' AS FLOAT) WHERE st_id=" + stok + "");
-                    if (gridView1.RowCount == 0)
+                    if (Convert.ToInt32(sql.CommScalar("SELECT COUNT(*) FROM SATIS_HAREKETLERI WHERE sts_satis_id=@satis", new System.Data.SqlClient.SqlParameter("@satis", satis))) == 0)
                         sql.CommScalar("DELETE FROM SATISLAR WHERE s_id=" + satis + "");
                     var y=(SatisRaporlari)System.Windows.Forms.Application.OpenForms["SatisRaporlari"];
                     if (kod != 1)
@@ -403,6 +403,7 @@ namespace GARNOMEX
                     sql.CommScalar("DELETE FROM SATISLAR WHERE s_id=" + satis + "");
                     sql.CommScalar("DELETE FROM CARI_HAREKETLER WHERE ch_id=" + cari + " ");
                     sql.CommScalar("DELETE FROM SATIS_HAREKETLERI WHERE sts_satis_id=" + satis + "");
+                    ((SatisRaporlari)System.Windows.Forms.Application.OpenForms["SatisRaporlari"]).SatisTablo();
                     this.SatisTablo();
                 }
 

@@ -88,19 +88,21 @@ namespace GARNOMEX.Tests
             return Application.OpenForms.OfType<T>().LastOrDefault();
         }
 
-        // Closes every open window and frees the single-copy mutex that Giris's Load takes, so the next test starts clean.
+        // Closes every open window and frees the single-copy mutex that Giris's Load takes (named after the
+        // GARNOMEX assembly's product), so the next test starts clean. Under Mono an Application.Exit inside
+        // another leaves a quit message that would end the next modal loop at once: a throwaway dialog takes it.
         public static void HepsiniKapat()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                 f.Dispose();
             try
             {
-                using (var m = Mutex.OpenExisting(Application.ProductName)) m.ReleaseMutex();
+                using (var m = Mutex.OpenExisting("GARNOMEX")) m.ReleaseMutex();
             }
             catch (Exception e) when (e is WaitHandleCannotBeOpenedException || e is ApplicationException) { }
             GC.Collect();
             GC.WaitForPendingFinalizers();
-            Application.DoEvents();
+            using (var f = new Form()) Calistir(() => f.ShowDialog());
         }
     }
 }
