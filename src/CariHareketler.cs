@@ -9,12 +9,15 @@ namespace GARNOMEX
 {
     public class CariHareketler : XtraForm
     {
+        private SqlConnecitonClass sql = new SqlConnecitonClass();
         public int cariId;
+        // The account's rows that the window lists; SmsGecmis and CariEkstre are this window on another query.
+        protected string sorgu = "SELECT ch_id AS ID,ch_tarih AS TARİH,ch_aciklama AS AÇIKLAMA,ch_ucret AS TUTAR FROM CARI_HAREKETLER WHERE ch_cari=@cari ORDER BY ch_tarih,ch_id";
 
-        private Label label1;
-        private GridControl gridControl1;
-        private GridView gridView1;
-        private SimpleButton simpleButton1;
+        protected Label label1;
+        protected GridControl gridControl1;
+        protected GridView gridView1;
+        protected SimpleButton simpleButton1;
 
         public CariHareketler()
         {
@@ -24,44 +27,43 @@ namespace GARNOMEX
         private void CariHareketler_Load(object sender, EventArgs e)
         {
             SqlConnecitonClass.Baglan();
-            Doldur(label1, gridControl1, gridView1, "SELECT ch_id AS ID,ch_tarih AS TARİH,ch_aciklama AS AÇIKLAMA,ch_ucret AS TUTAR FROM CARI_HAREKETLER WHERE ch_cari=@cari ORDER BY ch_tarih,ch_id", cariId);
+            Doldur();
         }
 
-        // The account's lists (movements, statement, SMS history): its title, then the grid: ID first and hidden, n2 numbers, TUTAR summed in the footer.
-        public static void Doldur(Label unvan, GridControl gridControl, GridView grid, string sorgu, int cari)
+        // The account's title, then the grid: ID first and hidden, n2 numbers, TUTAR summed in the footer.
+        private void Doldur()
         {
-            SqlConnecitonClass sql = new SqlConnecitonClass();
-            unvan.Text = Convert.ToString(sql.CommScalar("SELECT c_unvan FROM CARILER WHERE c_id=@cari", new SqlParameter("@cari", cari)));
-            gridControl.DataSource = null;
-            grid.Columns.Clear();
-            gridControl.DataSource = sql.ShowTable(sorgu, new SqlParameter("@cari", cari));
-            grid.OptionsBehavior.AllowIncrementalSearch = true;
-            grid.OptionsView.ShowAutoFilterRow = true;
-            grid.OptionsView.ShowGroupPanel = false;
-            grid.OptionsBehavior.ReadOnly = false;
-            grid.OptionsView.ColumnAutoWidth = true;
-            grid.OptionsView.ShowFooter = true;
-            grid.FocusedRowHandle = 0;
-            grid.OptionsView.HeaderFilterButtonShowMode = DevExpress.XtraEditors.Controls.FilterButtonShowMode.SmartTag;
-            grid.Appearance.HeaderPanel.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
-            grid.Appearance.Row.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
-            for (int i = 0; i < grid.Columns.Count; i++)
+            label1.Text = Convert.ToString(sql.CommScalar("SELECT c_unvan FROM CARILER WHERE c_id=@cari", new SqlParameter("@cari", cariId)));
+            gridControl1.DataSource = null;
+            gridView1.Columns.Clear();
+            gridControl1.DataSource = sql.ShowTable(sorgu, new SqlParameter("@cari", cariId));
+            gridView1.OptionsBehavior.AllowIncrementalSearch = true;
+            gridView1.OptionsView.ShowAutoFilterRow = true;
+            gridView1.OptionsView.ShowGroupPanel = false;
+            gridView1.OptionsBehavior.ReadOnly = false;
+            gridView1.OptionsView.ColumnAutoWidth = true;
+            gridView1.OptionsView.ShowFooter = true;
+            gridView1.FocusedRowHandle = 0;
+            gridView1.OptionsView.HeaderFilterButtonShowMode = DevExpress.XtraEditors.Controls.FilterButtonShowMode.SmartTag;
+            gridView1.Appearance.HeaderPanel.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            gridView1.Appearance.Row.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            for (int i = 0; i < gridView1.Columns.Count; i++)
             {
-                grid.Columns[i].OptionsColumn.AllowEdit = false;
-                grid.Columns[i].OptionsFilter.FilterPopupMode = DevExpress.XtraGrid.Columns.FilterPopupMode.CheckedList;
-                if (grid.Columns[i].ColumnType == typeof(double))
+                gridView1.Columns[i].OptionsColumn.AllowEdit = false;
+                gridView1.Columns[i].OptionsFilter.FilterPopupMode = DevExpress.XtraGrid.Columns.FilterPopupMode.CheckedList;
+                if (gridView1.Columns[i].ColumnType == typeof(double))
                 {
-                    grid.Columns[i].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-                    grid.Columns[i].DisplayFormat.FormatString = "n2";
+                    gridView1.Columns[i].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+                    gridView1.Columns[i].DisplayFormat.FormatString = "n2";
                 }
-                if (grid.Columns[i].FieldName == "TUTAR")
+                if (gridView1.Columns[i].FieldName == "TUTAR")
                 {
-                    grid.Columns[i].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
-                    grid.Columns[i].SummaryItem.DisplayFormat = "{0:N2}";
+                    gridView1.Columns[i].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+                    gridView1.Columns[i].SummaryItem.DisplayFormat = "{0:N2}";
                 }
             }
-            grid.BestFitColumns();
-            grid.Columns[0].Visible = false;
+            gridView1.BestFitColumns();
+            gridView1.Columns[0].Visible = false;
         }
 
         private void simpleButton1_Click(object sender, EventArgs e)

@@ -128,7 +128,7 @@ namespace GARNOMEX.Tests
             Ui.Calistir(() => Ui.Cagir(t, "cariEkstreToolStripMenuItem_Click"), f =>
             {
                 bakiye = Sutun(f, "BAKİYE");
-                Ui.Cagir(f, "simpleButton1_Click");
+                Ui.Cagir(f, "yazdir_Click");
             });
             Assert.Equal("EKSTRE MÜŞTERİ", unvan);
             Assert.Equal(new object[] { 100.0, 10.0, -40.0 }, tutar);
