@@ -29,7 +29,11 @@ namespace GARNOMEX.Tests
         public void Baslangic_DenemeyiKurar_KayitliAdiDoldurur()
         {
             Ekle("KULLANICI", "k_adi,k_sifre", "ali", "1");
+            foreach (string dosya in Directory.GetFiles(Environment.GetEnvironmentVariable("XDG_DATA_HOME"), "user.config", SearchOption.AllDirectories))
+                File.Delete(dosya);
+            ayar.Reload();
             ayar.kAdi = "ali";
+            string baglanti = ayar.baglanti;
             var giris = GirisAc();
             Assert.False(ayar.firstTime);
             Assert.Equal("DEMO", ayar.lisansKey);
@@ -39,6 +43,8 @@ namespace GARNOMEX.Tests
             Assert.False(Ui.Al<Control>(giris, "kayitOl").Enabled);
             Assert.Equal("ali", Ui.Al<Control>(giris, "kAdi").Text);
             Assert.True(Ui.Al<CheckBox>(giris, "beniHatirla").Checked);
+            ayar.Reload();
+            Assert.Equal(baglanti, ayar.baglanti);
         }
 
         [Fact]
