@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using System;
-using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
@@ -21,7 +20,6 @@ namespace GARNOMEX
 
         private Label label1;
         private SimpleButton simpleButton1;
-        private IContainer components = null;
 
         public ExcelVeriCek()
         {
@@ -102,15 +100,6 @@ namespace GARNOMEX
         private static double Sayi(object deger)
         {
             return deger == null ? 0 : Convert.ToDouble(deger);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
@@ -22,7 +21,6 @@ namespace GARNOMEX
         private CalcEdit alisFiyati;
         private CalcEdit satisFiyati;
         private SimpleButton simpleButton1;
-        private IContainer components = null;
 
         public StokKayit()
         {
@@ -75,15 +73,6 @@ namespace GARNOMEX
             if (frm != null)
                 frm.StokDoldur();
             Close();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -13,7 +13,6 @@ namespace GARNOMEX
 
         private DevExpress.XtraGrid.GridControl gridControl1;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
-        private IContainer components = null;
 
         public StokSecim()
         {
@@ -56,15 +55,6 @@ namespace GARNOMEX
                 frm.stokMevcut.Text = gridView1.GetRowCellValue(satir, "ADET").ToString();
             }
             Close();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
