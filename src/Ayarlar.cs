@@ -25,13 +25,13 @@ namespace GARNOMEX
         private void kaydet_Click(object sender, EventArgs e)
         {
             Properties.Settings.Default.baglanti = baglanti.Text;
-            Properties.Settings.Default.Save();
             if (giris == 1)
             {
                 SqlConnecitonClass.baglanti.Close();
                 SqlConnecitonClass.baglanti.ConnectionString = baglanti.Text;
                 SqlConnecitonClass.Baglan();
             }
+            Properties.Settings.Default.Save();
             MessageBox.Show("İŞLEM TAMAMLANDI", "BİLGİLENDİRME", MessageBoxButtons.OK, MessageBoxIcon.Information);
             Close();
         }

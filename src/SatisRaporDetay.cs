@@ -170,19 +170,21 @@ namespace GARNOMEX
                 cevap = MessageBox.Show("SİLMEK İSTEDİĞİNİZE EMİN MİSİNİZ", "SİLME İŞLEMİ", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (cevap == DialogResult.Yes)
                 {
-                    // The amount, quantity and stock id are read before the row is deleted,
-                    // because the delete at the end removes the only place they are stored.
+                    // The amount, quantity, stock id and links are read before the row is deleted,
+                    // because the delete removes the only place they are stored. The delete comes
+                    // before the sums, so the new cost and profit exclude it.
                     string fiyat = sql.CommScalar("SELECT sts_tutar FROM SATIS_HAREKETLERI WHERE sts_id=" + rowId + "").ToString();
                     string adet = sql.CommScalar("SELECT sts_adet FROM SATIS_HAREKETLERI WHERE sts_id=" + rowId + "").ToString();
                     int stok = Convert.ToInt32(sql.CommScalar("SELECT sts_stok_id FROM SATIS_HAREKETLERI WHERE sts_id=" + rowId + ""));
+                    int unvan = Convert.ToInt32(sql.CommScalar("SELECT sts_unvan FROM SATIS_HAREKETLERI WHERE sts_id=" + rowId + " "));
+                    int cari = Convert.ToInt32(sql.CommScalar("SELECT sts_cari FROM SATIS_HAREKETLERI WHERE sts_id=" + rowId + " "));
+                    sql.CommScalar("DELETE FROM SATIS_HAREKETLERI WHERE sts_id=" + rowId + "");
                     string maliyet =sql.CommScalar("SELECT SUM(st_fiyat_alis*sts_adet) FROM SATIS_HAREKETLERI LEFT JOIN STOK ON st_id=sts_stok_id WHERE sts_satis_id="+ satis + "").ToString();
                     string kar =sql.CommScalar("SELECT SUM(sts_tutar-(st_fiyat_alis*sts_adet)) FROM SATIS_HAREKETLERI LEFT JOIN STOK ON st_id=sts_stok_id WHERE sts_satis_id=" + satis + "").ToString();
                     // The numbers are turned into text under the current culture and may use a
                     // comma as the decimal mark. The comma is replaced with a dot so SQL reads the
                     // literal as a number: "12,5" becomes 12.5.
-                    sql.CommScalar("UPDATE SATISLAR SET s_nakit=s_nakit-CAST(" + fiyat.Replace(',', '.') + " AS FLOAT),s_tutar=s_tutar-CAST(" + fiyat.Replace(',', '.') + " AS FLOAT),  s_maliyet=CAST(" + maliyet.Replace(',', '.') + " AS FLOAT),s_kar=CAST(" + kar.Replace(',', '.') + " AS FLOAT) WHERE s_id=" + satis + "");
-                    int unvan = Convert.ToInt32(sql.CommScalar("SELECT sts_unvan FROM SATIS_HAREKETLERI WHERE sts_id=" + rowId + " "));
-                    int cari = Convert.ToInt32(sql.CommScalar("SELECT sts_cari FROM SATIS_HAREKETLERI WHERE sts_id=" + rowId + " "));
+                    sql.CommScalar("UPDATE SATISLAR SET s_nakit=s_nakit-CAST('" + fiyat.Replace(',', '.') + "' AS FLOAT),s_tutar=s_tutar-CAST('" + fiyat.Replace(',', '.') + "' AS FLOAT),  s_maliyet=CAST('" + maliyet.Replace(',', '.') + "' AS FLOAT),s_kar=CAST('" + kar.Replace(',', '.') + "' AS FLOAT) WHERE s_id=" + satis + "");
                     string tutarc = sql.CommScalar("SELECT ch_ucret FROM CARI_HAREKETLER WHERE ch_id=" + cari + "").ToString();
                     // The line total is taken away from the linked account movement. For example,
                     // 100 minus a line of 30 leaves 70.
@@ -193,7 +195,6 @@ namespace GARNOMEX
                     // the account movement change together.
                     string toplam = (float.Parse(bakiye) - float.Parse(fiyat)).ToString();
                     sql.CommScalar("UPDATE CARILER SET c_bakiye=CAST(" + toplam.ToString().Replace(',', '.') + " AS FLOAT) WHERE c_id=" + unvan + "");
-                    sql.CommScalar("DELETE FROM SATIS_HAREKETLERI WHERE sts_id=" + rowId + "");
                     // Stock goes up by the full sold quantity of the line.
                     sql.CommScalar("UPDATE STOK SET st_adet=st_adet+CAST(" + adet.Replace(',', '.') + " AS FLOAT) WHERE st_id=" + stok + "");
                     // When the sale has no lines left, its header row in SATISLAR is removed as

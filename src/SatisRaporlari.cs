@@ -63,14 +63,14 @@ namespace GARNOMEX
             if (gridView1.RowCount == 0 || satir < 0) return;
             SatisRaporDetay detay = new SatisRaporDetay();
             detay.satis = Convert.ToInt32(gridView1.GetRowCellValue(satir, "ID"));
-            detay.Show();
+            detay.ShowDialog();
         }
 
         private void tumSatislar_Click(object sender, EventArgs e)
         {
             SatisRaporDetay detay = new SatisRaporDetay();
             detay.kod = 1;
-            detay.Show();
+            detay.ShowDialog();
         }
 
         private void cikis_Click(object sender, EventArgs e)

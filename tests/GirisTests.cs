@@ -122,6 +122,11 @@ namespace GARNOMEX.Tests
             Assert.Equal(eski, Ui.Al<Control>(form, "baglanti").Text);
             try
             {
+                // An address where nothing listens doesn't open, and isn't kept for the next start.
+                Yaz(form, "baglanti", new System.Data.SqlClient.SqlConnectionStringBuilder(eski) { DataSource = "127.0.0.1,1", ConnectTimeout = 3 }.ConnectionString);
+                Assert.ThrowsAny<Exception>(() => Ui.Cagir(form, "kaydet_Click"));
+                ayar.Reload();
+                Assert.Equal(eski, ayar.baglanti);
                 Yaz(form, "baglanti", yeni);
                 Ui.Calistir(() => Ui.Cagir(form, "kaydet_Click"));
                 ayar.Reload();

@@ -33,21 +33,23 @@ namespace GARNOMEX.Tests
 
         static int Satir(GridView grid, int id) => Enumerable.Range(0, grid.RowCount).First(h => Convert.ToInt32(grid.GetRowCellValue(h, "ID")) == id);
 
-        // Opens the sales list and, by a double-click on the sale, its lines; the context menu is opened on line sec.
-        SatisRaporDetay Ac(int sec)
+        // Opens the sales list and, by a double-click on the sale, its lines in their modal window; there the
+        // context menu is opened on line sec, islem is answered Yes, and sonra sees the window after it.
+        void Yap(int sec, string islem, Action<SatisRaporDetay> sonra = null)
         {
             var liste = Ui.Ac(new SatisRaporlari());
             var grid = Ui.Al<GridView>(liste, "gridView1");
             grid.FocusedRowHandle = Satir(grid, satis);
-            Ui.Cagir(liste, "gridControl1_DoubleClick");
-            var detay = Ui.Acik<SatisRaporDetay>();
-            var satirlar = Ui.Al<GridView>(detay, "gridView1");
-            satirlar.FocusedRowHandle = Satir(satirlar, sec);
-            Ui.Cagir(detay, "contextMenuStrip1_Opening", null, new CancelEventArgs());
-            return detay;
+            Ui.Calistir(() => Ui.Cagir(liste, "gridControl1_DoubleClick"), f =>
+            {
+                var detay = (SatisRaporDetay)f;
+                var satirlar = Ui.Al<GridView>(detay, "gridView1");
+                satirlar.FocusedRowHandle = Satir(satirlar, sec);
+                Ui.Cagir(detay, "contextMenuStrip1_Opening", null, new CancelEventArgs());
+                Ui.Cagir(detay, islem + "ToolStripMenuItem_Click");
+                sonra?.Invoke(detay);
+            }, DialogResult.Yes);
         }
-
-        void Yap(SatisRaporDetay detay, string islem) => Ui.Calistir(() => Ui.Cagir(detay, islem + "ToolStripMenuItem_Click"), DialogResult.Yes);
 
         void ListedeYok()
         {
@@ -82,34 +84,40 @@ namespace GARNOMEX.Tests
             Assert.False(grid.Columns[0].Visible);
             Assert.All(Enumerable.Range(3, 4).Select(i => grid.Columns[i]), c => Assert.Equal(DevExpress.Data.SummaryItemType.Sum, c.SummaryItem.SummaryType));
             grid.FocusedRowHandle = h;
-            Ui.Cagir(liste, "gridControl1_DoubleClick");
-            var detay = Ui.Acik<SatisRaporDetay>();
-            var satirlar = Ui.Al<GridView>(detay, "gridView1");
-            Assert.Equal(satis, detay.satis);
-            Assert.Equal(2, satirlar.RowCount);
-            Assert.Equal("Mart", satirlar.GetRowCellValue(0, "AY"));
-            Ui.Cagir(detay, "simpleButton1_Click");
-            Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.Text == "SATIŞ RAPORU");
-            Ui.Cagir(liste, "tumSatislar_Click");
-            var hepsi = Ui.Acik<SatisRaporDetay>();
-            Assert.Equal(1, hepsi.kod);
-            Assert.Equal(Convert.ToInt32(Deger("SELECT COUNT(*) FROM SATIS_HAREKETLERI WHERE sts_aktif=0")), Ui.Al<GridView>(hepsi, "gridView1").RowCount);
+            Ui.Calistir(() => Ui.Cagir(liste, "gridControl1_DoubleClick"), f =>
+            {
+                var detay = (SatisRaporDetay)f;
+                var satirlar = Ui.Al<GridView>(detay, "gridView1");
+                Assert.Equal(satis, detay.satis);
+                Assert.Equal(2, satirlar.RowCount);
+                Assert.Equal("Mart", satirlar.GetRowCellValue(0, "AY"));
+                Ui.Cagir(detay, "simpleButton1_Click");
+                Assert.Contains(Application.OpenForms.Cast<Form>(), o => o.Text == "SATIŞ RAPORU");
+            });
+            int satirSayisi = -1;
+            Ui.Calistir(() => Ui.Cagir(liste, "tumSatislar_Click"), f =>
+            {
+                Assert.Equal(1, ((SatisRaporDetay)f).kod);
+                satirSayisi = Ui.Al<GridView>(f, "gridView1").RowCount;
+            });
+            Assert.Equal(Convert.ToInt32(Deger("SELECT COUNT(*) FROM SATIS_HAREKETLERI WHERE sts_aktif=0")), satirSayisi);
         }
 
         [Fact]
         public void SatirSil_StokGeriDoner_SatisHareketBakiyeSatirTutariKadarDuser()
         {
             Sat(10, 3, 20, 1);
-            Yap(Ac(satir[1]), "sil");
+            Yap(satir[1], "sil", detay => Assert.Equal(1, Ui.Al<GridView>(detay, "gridView1").RowCount));
             Kalan(30, 80, 10, 11);
-            Assert.Equal(1, Ui.Al<GridView>(Ui.Acik<SatisRaporDetay>(), "gridView1").RowCount);
+            Assert.Equal(12.0, Sayi("SELECT s_maliyet FROM SATISLAR WHERE s_id=@p0", satis));
+            Assert.Equal(18.0, Sayi("SELECT s_kar FROM SATISLAR WHERE s_id=@p0", satis));
         }
 
         [Fact]
         public void BirAdetIade_UcAdetlikSatiriIkiyeIndirir()
         {
             Sat(10, 3, 20, 1);
-            Yap(Ac(satir[0]), "ürünüİadeAl");
+            Yap(satir[0], "ürünüİadeAl");
             Kalan(40, 90, 11, 10);
             Assert.Equal(2.0, Sayi("SELECT sts_adet FROM SATIS_HAREKETLERI WHERE sts_id=@p0", satir[0]));
             Assert.Equal(20.0, Sayi("SELECT sts_tutar FROM SATIS_HAREKETLERI WHERE sts_id=@p0", satir[0]));
@@ -119,7 +127,7 @@ namespace GARNOMEX.Tests
         public void ButunAdetleriIade_SatiriKaldirir_ButunAdetStogaDoner()
         {
             Sat(10, 3, 20, 1);
-            Yap(Ac(satir[0]), "bütünAdetleriİadeAl");
+            Yap(satir[0], "bütünAdetleriİadeAl");
             Kalan(20, 70, 13, 10);
             Assert.Equal(0, Deger("SELECT COUNT(*) FROM SATIS_HAREKETLERI WHERE sts_id=@p0", satir[0]));
         }
@@ -128,7 +136,7 @@ namespace GARNOMEX.Tests
         public void ButunSatisIade_StoklarGeriDoner_SatisVeHareketSilinir()
         {
             Sat(10, 3, 20, 1);
-            Yap(Ac(satir[0]), "bütünSatışıİadeAl");
+            Yap(satir[0], "bütünSatışıİadeAl");
             Assert.Equal(13.0, Sayi("SELECT st_adet FROM STOK WHERE st_id=@p0", stok[0]));
             Assert.Equal(11.0, Sayi("SELECT st_adet FROM STOK WHERE st_id=@p0", stok[1]));
             Assert.Equal(50.0, Sayi("SELECT c_bakiye FROM CARILER WHERE c_id=@p0", cari));
@@ -145,7 +153,7 @@ namespace GARNOMEX.Tests
         public void SonSatirGidince_SatisListedenKalkar(string islem)
         {
             Sat(10, 1);
-            Yap(Ac(satir[0]), islem);
+            Yap(satir[0], islem);
             Assert.Equal(0, Deger("SELECT COUNT(*) FROM SATISLAR WHERE s_id=@p0", satis));
             ListedeYok();
         }

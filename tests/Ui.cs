@@ -45,10 +45,12 @@ namespace GARNOMEX.Tests
         }
 
         // Runs act. Each message box it shows is answered with the next of cevaplar (OK once they run out)
-        // and its text is returned; any other modal window is handed to modal (then closed if still open).
+        // and its text is returned; any other modal window is handed to modal (then closed if still open),
+        // and what modal throws is thrown here.
         public static List<string> Calistir(Action act, Action<Form> modal, params DialogResult[] cevaplar)
         {
             var mesajlar = new List<string>();
+            Exception hata = null;
             var gorulen = new HashSet<Form>();
             int sira = 0;
             using (var zaman = new System.Windows.Forms.Timer { Interval = 50 })
@@ -66,7 +68,8 @@ namespace GARNOMEX.Tests
                         else
                             f.BeginInvoke((Action)delegate
                             {
-                                modal?.Invoke(f);
+                                try { modal?.Invoke(f); }
+                                catch (Exception e) { hata = hata ?? e; }
                                 if (!f.IsDisposed && f.Visible) f.Close();
                             });
                     }
@@ -75,6 +78,7 @@ namespace GARNOMEX.Tests
                 try { act(); }
                 finally { zaman.Stop(); Application.DoEvents(); }
             }
+            if (hata != null) ExceptionDispatchInfo.Capture(hata).Throw();
             return mesajlar;
         }
 

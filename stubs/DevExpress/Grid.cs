@@ -159,7 +159,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
-            ((GridColumn)OwningColumn.Tag).View.Validate(this, Convert.ToString(formattedValue));
+            // A value that the handler accepted and saved comes back with its reload: the text isn't posted again.
+            if (((GridColumn)OwningColumn.Tag).View.Validate(this, Convert.ToString(formattedValue))) return Value;
             return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
     }
@@ -319,18 +320,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         GridColumn Col(int index) => (GridColumn)GridControl.Grid.Columns[index].Tag;
 
         // A changed cell text goes through ValidatingEditor before it is posted; a refusal stops the post with
-        // ErrorText. A reload made by the handler reaches the DataGridView once the edit has ended.
-        internal void Validate(DataGridViewCell cell, string text)
+        // ErrorText. A reload made by the handler reaches the DataGridView once the edit has ended; true tells of it.
+        internal bool Validate(DataGridViewCell cell, string text)
         {
-            if (editing || text == Convert.ToString(cell.FormattedValue)) return;
+            if (editing || text == Convert.ToString(cell.FormattedValue)) return false;
             focused = cell.RowIndex;
             focusedColumn = (GridColumn)cell.OwningColumn.Tag;
             var a = new BaseContainerValidateEditorEventArgs(text);
             editing = true;
             try { ValidatingEditor?.Invoke(this, a); }
             finally { editing = false; }
+            bool reload = pending;
             if (pending) GridControl.BeginInvoke((Action)(() => { pending = false; SyncNow(); }));
             if (!a.Valid) throw new FormatException(a.ErrorText);
+            return reload;
         }
 
         internal void Sync()
