@@ -330,10 +330,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             editing = true;
             try { ValidatingEditor?.Invoke(this, a); }
             finally { editing = false; }
-            bool reload = pending;
             if (pending) GridControl.BeginInvoke((Action)(() => { pending = false; SyncNow(); }));
             if (!a.Valid) throw new FormatException(a.ErrorText);
-            return reload;
+            return pending;
         }
 
         internal void Sync()
