@@ -11,6 +11,7 @@ namespace GARNOMEX
         private SqlConnecitonClass sql = new SqlConnecitonClass();
         private string iskontoo = "";
         private int rowId;
+        private int duzenlenenId;
 
         private Label label1;
         private TextBox grupAdi;
@@ -54,7 +55,7 @@ namespace GARNOMEX
             }
             else
             {
-                sql.CommScalar("UPDATE CARI_GRUPLARI SET cg_adi='" + grupAdiSql + "',cg_iskonto=CAST('" + iskontoo.Replace(",", ".") + "' AS FLOAT) WHERE cg_id=" + rowId + "");
+                sql.CommScalar("UPDATE CARI_GRUPLARI SET cg_adi='" + grupAdiSql + "',cg_iskonto=CAST('" + iskontoo.Replace(",", ".") + "' AS FLOAT) WHERE cg_id=" + duzenlenenId + "");
                 Doldur();
                 grupAdi.Text = "";
                 iskonto.EditValue = null;
@@ -94,6 +95,7 @@ namespace GARNOMEX
             if (rowId != 0)
             {
                 simpleButton1.Text = "GÜNCELLE";
+                duzenlenenId = rowId;
                 KartOku();
             }
         }
@@ -114,6 +116,7 @@ namespace GARNOMEX
 
         private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
         {
+            rowId = 0;
             if (gridView1.RowCount != 0)
             {
                 int satir = gridView1.FocusedRowHandle;

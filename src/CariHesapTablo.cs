@@ -142,10 +142,11 @@ namespace GARNOMEX
 
         private void contextMenuStrip1_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            cariGridRow = 0;
             if (cariGrid.RowCount == 0) return;
             int r1 = (int)cariGrid.FocusedRowHandle;
-            // Negative handles, such as the auto-filter row or group rows, are skipped. The
-            // previous ID and phone are then kept.
+            // Negative handles, such as the auto-filter row or group rows, are skipped. No
+            // customer is then chosen, and the menu handlers do nothing.
             if (r1 == 0 || r1 > 0)            
             {
                 // cariGridRow and tel are captured only here and on double-click. Every menu
@@ -160,10 +161,11 @@ namespace GARNOMEX
         {
             if (cariGrid.RowCount == 0) return;
             int r1 = (int)cariGrid.FocusedRowHandle;
-            // With a negative focused handle, the payment form opens with whatever ID was captured
-            // last, or 0.
+            // With a negative focused handle, such as the auto-filter row, no payment form opens.
             if (r1 == 0 || r1 > 0)
                 cariGridRow = Convert.ToInt32(cariGrid.GetRowCellValue(r1, "ID").ToString());
+            else
+                return;
             ÖdemeAl odeme = new ÖdemeAl();
             odeme.cariId = cariGridRow;           
             odeme.kod = 1;

@@ -22,6 +22,7 @@ namespace GARNOMEX
         private System.ComponentModel.IContainer components = null;
 
         SqlConnecitonClass sql = new SqlConnecitonClass();
+        System.Threading.Mutex mutex;
         public Giris()
         {
             InitializeComponent();
@@ -83,7 +84,7 @@ namespace GARNOMEX
             }
 
             bool onceCalisti;
-            System.Threading.Mutex mutex = new System.Threading.Mutex(true, Application.ProductName, out onceCalisti);
+            mutex = new System.Threading.Mutex(true, Application.ProductName, out onceCalisti);
             if (!onceCalisti)
             {
                 MessageBox.Show("Program Zaten Çalışıyor", "UYARI!!!", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -19,8 +19,8 @@ namespace GARNOMEX
         private void SatisRaporlari_Load(object sender, EventArgs e)
         {
             SqlConnecitonClass.Baglan();
-            // Code 1 means all-sales mode. These menu items are hidden because they work on a
-            // single sale through satis, which this mode does not set.
+            // Code 1 means all-sales mode. These menu items are hidden because they work on the
+            // sale opened through satis; here satis is taken from the line under the menu.
             if (kod == 1)
             {
                 HepsiniGoster();
@@ -225,14 +225,18 @@ namespace GARNOMEX
         int rowId = 0;
         private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
         {
+            rowId = 0;
             if (gridView1.RowCount != 0)
             {
                 int rowID = gridView1.FocusedRowHandle;
-                // Only non-negative handles are data rows. On group or filter rows rowId keeps its
-                // previous value.
+                // Only non-negative handles are data rows. On group or filter rows, or an empty
+                // grid, rowId stays 0 and the actions do nothing.
                 if (rowID == 0 || rowID > 0)
                 {
                     rowId = Convert.ToInt32((gridView1.GetRowCellValue(rowID, "ID").ToString()));
+                    // In all-sales mode the line's own sale is the one the actions adjust.
+                    if (kod == 1)
+                        satis = Convert.ToInt32(sql.CommScalar("SELECT sts_satis_id FROM SATIS_HAREKETLERI WHERE sts_id=@id", new System.Data.SqlClient.SqlParameter("@id", rowId)));
                 }
 
             }

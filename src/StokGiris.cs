@@ -26,6 +26,7 @@ namespace GARNOMEX
             StokSecim gec = new StokSecim();
             gec.stokGirisId = 1;
             gec.ShowDialog();
+            gec.Dispose();
         }
 
         private void StokKartBarkodOku()
@@ -61,11 +62,11 @@ namespace GARNOMEX
         }
         private void stokKaydet_Click(object sender, EventArgs e)
         {
-            if (stokGelen.EditValue != null)
+            if (stokGelen.EditValue != null && stokAdi.Text != "")
             {
                 sql.CommScalar("INSERT INTO [dbo].[STOK_HAREKETLERI]([sth_tarih],[sth_stok_barkod],[sth_adet]) VALUES(GETDATE(),'" + Tirnak(barkodAra) + "',CAST(" + stokGelen.EditValue.ToString().Replace(',','.') + " AS FLOAT))");
                 var bakiye = sql.CommScalar("SELECT st_adet FROM STOK WHERE st_barkod='" + Tirnak(barkodAra) + "' AND st_iptal=0").ToString();
-                bakiye= (float.Parse(stokGelen.EditValue.ToString()) + float.Parse(stokMevcut.Text)).ToString();
+                bakiye= (float.Parse(stokGelen.EditValue.ToString()) + float.Parse(bakiye)).ToString();
                 sql.CommScalar("UPDATE STOK SET st_adet=CAST(" + bakiye.Replace(',','.') + " AS FLOAT) WHERE st_barkod='" + Tirnak(barkodAra) + "'");
                 MessageBox.Show("GİRİŞ TAMAMLANDI", "BİLGİLENDİRME", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.Close();
@@ -74,11 +75,11 @@ namespace GARNOMEX
 
         private void stokHizliKayit_Click(object sender, EventArgs e)
         {
-            if (stokGelen.EditValue != null)
+            if (stokGelen.EditValue != null && stokAdi.Text != "")
             {
                 sql.CommScalar("INSERT INTO [dbo].[STOK_HAREKETLERI]([sth_tarih],[sth_stok_barkod],[sth_adet]) VALUES(GETDATE(),'" + Tirnak(barkodAra) + "',CAST(" + stokGelen.EditValue.ToString().Replace(',', '.') + " AS FLOAT))");
                 var bakiye = sql.CommScalar("SELECT st_adet FROM STOK WHERE st_barkod='" + Tirnak(barkodAra) + "' AND st_iptal=0").ToString();
-                bakiye = (float.Parse(stokGelen.EditValue.ToString()) + float.Parse(stokMevcut.Text)).ToString();
+                bakiye = (float.Parse(stokGelen.EditValue.ToString()) + float.Parse(bakiye)).ToString();
                 sql.CommScalar("UPDATE STOK SET st_adet=CAST(" + bakiye.Replace(',', '.') + " AS FLOAT) WHERE st_barkod='" + Tirnak(barkodAra) + "'");
                 stokGelen.Value = 0;
                 stokAraBarkod.Text = "";
@@ -89,7 +90,8 @@ namespace GARNOMEX
 
         private void stokAraBarkod_KeyDown_1(object sender, KeyEventArgs e)
         {
-            barkodAra = stokAraBarkod.Text;
+            if (e.KeyCode == Keys.Enter)
+                barkodAra = stokAraBarkod.Text;
 
             if (!string.IsNullOrEmpty(barkodAra))
             {

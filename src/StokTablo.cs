@@ -50,7 +50,8 @@ namespace GARNOMEX
             for (int i = 0; i < stokGrid.Columns.Count; i++)
             {
                 string deger1 = stokGrid.Columns[i].ColumnType.ToString();
-                stokGrid.Columns[i].OptionsColumn.AllowEdit = true;
+                // Only the columns that ValidatingEditor writes back can be edited.
+                stokGrid.Columns[i].OptionsColumn.AllowEdit = stokGrid.Columns[i].FieldName == "ADET" || stokGrid.Columns[i].FieldName == "ALIŞ_FİYATI" || stokGrid.Columns[i].FieldName == "SATIŞ_FİYATI";
                 this.stokGrid.Columns[i].OptionsFilter.FilterPopupMode = DevExpress.XtraGrid.Columns.FilterPopupMode.CheckedList;
                 if (deger1 == "System.Double" || deger1 == "System.Decimal")
                 {
@@ -213,10 +214,10 @@ namespace GARNOMEX
         {
             if (this.stokGrid.FocusedColumn.FieldName == "ADET") 
             {
-                float result;
+                double result;
                 // Only a string value is parsed; if the editor passes a boxed number, "as string"
                 // gives null, TryParse fails and the entry is rejected.
-                if (!float.TryParse(e.Value as string, out result))
+                if (!double.TryParse(e.Value as string, out result))
                 {
                     // Optionally set the Error text to provide more information to the user.
                     e.Valid = false;
@@ -259,10 +260,10 @@ namespace GARNOMEX
 
             // The three price and quantity branches differ only in the column they write, so a
             // change to one should be made to all three.
-            if (this.stokGrid.FocusedColumn.FieldName == "ALIŞ_FİYATI")
+            else if (this.stokGrid.FocusedColumn.FieldName == "ALIŞ_FİYATI")
             {
-                float result;
-                if (!float.TryParse(e.Value as string, out result))
+                double result;
+                if (!double.TryParse(e.Value as string, out result))
                 {
                     // Optionally set the Error text to provide more information to the user.
                     e.Valid = false;
@@ -289,10 +290,10 @@ namespace GARNOMEX
                 }
 
             }
-            if (this.stokGrid.FocusedColumn.FieldName == "SATIŞ_FİYATI")
+            else if (this.stokGrid.FocusedColumn.FieldName == "SATIŞ_FİYATI")
             {
-                float result;
-                if (!float.TryParse(e.Value as string, out result))
+                double result;
+                if (!double.TryParse(e.Value as string, out result))
                 {
                     // Optionally set the Error text to provide more information to the user.
                     e.Valid = false;

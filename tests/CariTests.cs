@@ -12,6 +12,9 @@ namespace GARNOMEX.Tests
 {
     public class CariTests : DbTest
     {
+        // The auto-filter row's handle (DevExpress's GridControl.AutoFilterRowHandle).
+        const int FiltreSatiri = -2147483646;
+
         // Focuses the grid row of that ID and opens the context menu on it, as a right-click does.
         static GridView Sec(Form f, string grid, int id)
         {
@@ -66,6 +69,11 @@ namespace GARNOMEX.Tests
             Sec(t, "cariGrid", a);
             Ui.Calistir(() => Ui.Cagir(t, "silToolStripMenuItem_Click"), DialogResult.No);
             Assert.Equal(2, g.RowCount);
+            g.FocusedRowHandle = FiltreSatiri;
+            Ui.Cagir(t, "contextMenuStrip1_Opening", null, new CancelEventArgs());
+            Assert.Empty(Ui.Calistir(() => Ui.Cagir(t, "silToolStripMenuItem_Click"), DialogResult.Yes));
+            Assert.Equal(2, g.RowCount);
+            Sec(t, "cariGrid", a);
             Ui.Calistir(() => Ui.Cagir(t, "silToolStripMenuItem_Click"), DialogResult.Yes);
             Assert.True(Convert.ToBoolean(Deger("SELECT c_iptal FROM CARILER WHERE c_id=@p0", a)));
             Assert.Equal("StartsWith([ÜNVAN], 'SİLİNECEK ')", g.ActiveFilterString);
@@ -141,6 +149,9 @@ namespace GARNOMEX.Tests
         {
             int c = Cari("ÖDEYEN MÜŞTERİ", 250);
             var t = Ui.Ac(new CariHesapTablo());
+            Sec(t, "cariGrid", c).FocusedRowHandle = FiltreSatiri;
+            Ui.Cagir(t, "cariGridControl_DoubleClick");
+            Assert.Null(Ui.Acik<ÖdemeAl>());
             Sec(t, "cariGrid", c);
             Ui.Cagir(t, "cariGridControl_DoubleClick");
             var o = Ui.Acik<ÖdemeAl>();
@@ -195,8 +206,10 @@ namespace GARNOMEX.Tests
             Ui.Cagir(g, "düzenleToolStripMenuItem_Click");
             Assert.Equal("TOPTANCI", ad.Text);
             ad.Text = "BAYİ";
+            Sec(g, "gridView1", bos);
             Ui.Cagir(g, "simpleButton1_Click");
             Assert.Equal("BAYİ", Deger("SELECT cg_adi FROM CARI_GRUPLARI WHERE cg_id=@p0", id));
+            Assert.Equal("BOŞ GRUP", Deger("SELECT cg_adi FROM CARI_GRUPLARI WHERE cg_id=@p0", bos));
             Assert.Equal("KAYDET", Ui.Al<SimpleButton>(g, "simpleButton1").Text);
 
             Ekle("CARILER", "c_unvan,c_grup,c_iptal", "BAYİ MÜŞTERİ", id, false);

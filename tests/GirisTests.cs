@@ -9,6 +9,7 @@ namespace GARNOMEX.Tests
     public class GirisTests : DbTest
     {
         static readonly Properties.Settings ayar = Properties.Settings.Default;
+        readonly System.Collections.Generic.List<Giris> acilan = new System.Collections.Generic.List<Giris>();
 
         public GirisTests()
         {
@@ -18,9 +19,22 @@ namespace GARNOMEX.Tests
 
         static void Yaz(Control form, string alan, string deger) => Ui.Al<Control>(form, alan).Text = deger;
 
-        static Giris GirisAc()
+        // Giris keeps its single-copy mutex while it lives; each one this test made closes it afterwards.
+        Giris YeniGiris()
         {
-            var giris = Ui.Ac(new Giris());
+            acilan.Add(new Giris());
+            return acilan[acilan.Count - 1];
+        }
+
+        public override void Dispose()
+        {
+            base.Dispose();
+            acilan.ForEach(g => Ui.Al<Mutex>(g, "mutex")?.Dispose());
+        }
+
+        Giris GirisAc()
+        {
+            var giris = Ui.Ac(YeniGiris());
             Assert.True(giris.Visible);
             return giris;
         }
@@ -150,7 +164,7 @@ namespace GARNOMEX.Tests
             ayar.firstTime = false;
             ayar.makineAdi = "KASA1";
             ayar.sonTarih = DateTime.Now.AddDays(-1);
-            var giris = new Giris();
+            var giris = YeniGiris();
             var mesajlar = Ui.Calistir(() => Ui.Ac(giris), f =>
             {
                 Assert.Contains("KASA1", Ui.Al<Label>((LisansKey)f, "makineAdi").Text);

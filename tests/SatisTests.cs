@@ -33,14 +33,15 @@ namespace GARNOMEX.Tests
 
         static int Satir(GridView grid, int id) => Enumerable.Range(0, grid.RowCount).First(h => Convert.ToInt32(grid.GetRowCellValue(h, "ID")) == id);
 
-        // Opens the sales list and, by a double-click on the sale, its lines in their modal window; there the
-        // context menu is opened on line sec, islem is answered Yes, and sonra sees the window after it.
-        void Yap(int sec, string islem, Action<SatisRaporDetay> sonra = null)
+        // Opens the sales list and, by a double-click on the sale (or acan), its lines in their modal window; there
+        // the context menu is opened on line sec, islem is answered Yes, and sonra sees the window after it.
+        // Returns the messages shown.
+        System.Collections.Generic.List<string> Yap(int sec, string islem, Action<SatisRaporDetay> sonra = null, string acan = "gridControl1_DoubleClick")
         {
             var liste = Ui.Ac(new SatisRaporlari());
             var grid = Ui.Al<GridView>(liste, "gridView1");
             grid.FocusedRowHandle = Satir(grid, satis);
-            Ui.Calistir(() => Ui.Cagir(liste, "gridControl1_DoubleClick"), f =>
+            return Ui.Calistir(() => Ui.Cagir(liste, acan), f =>
             {
                 var detay = (SatisRaporDetay)f;
                 var satirlar = Ui.Al<GridView>(detay, "gridView1");
@@ -124,6 +125,15 @@ namespace GARNOMEX.Tests
         }
 
         [Fact]
+        public void ButunSatislardaIade_SatirinSatisiniDusurur()
+        {
+            Sat(10, 3, 20, 1);
+            Yap(satir[0], "ürünüİadeAl", acan: "tumSatislar_Click");
+            Assert.Equal(40.0, Sayi("SELECT s_tutar FROM SATISLAR WHERE s_id=@p0", satis));
+            Assert.Equal(28.0, Sayi("SELECT s_kar FROM SATISLAR WHERE s_id=@p0", satis));
+        }
+
+        [Fact]
         public void ButunAdetleriIade_SatiriKaldirir_ButunAdetStogaDoner()
         {
             Sat(10, 3, 20, 1);
@@ -153,7 +163,11 @@ namespace GARNOMEX.Tests
         public void SonSatirGidince_SatisListedenKalkar(string islem)
         {
             Sat(10, 1);
-            Yap(satir[0], islem);
+            Assert.Single(Yap(satir[0], islem, detay =>
+            {
+                Ui.Cagir(detay, "contextMenuStrip1_Opening", null, new CancelEventArgs());
+                Ui.Cagir(detay, islem + "ToolStripMenuItem_Click");
+            }));
             Assert.Equal(0, Deger("SELECT COUNT(*) FROM SATISLAR WHERE s_id=@p0", satis));
             ListedeYok();
         }

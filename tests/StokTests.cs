@@ -317,16 +317,24 @@ namespace GARNOMEX.Tests
                 return f;
             };
 
-            var giris = oku(Barkod(ad));
+            var giris = oku("");
+            Ui.Al<CalcEdit>(giris, "stokGelen").EditValue = 5m;
+            Assert.Empty(Ui.Calistir(() => Ui.Cagir(giris, "stokKaydet_Click")));
+            Assert.Equal(0, Convert.ToInt32(Deger("SELECT COUNT(*) FROM STOK_HAREKETLERI WHERE sth_stok_barkod=''")));
+            giris.Close();
+
+            giris = oku(Barkod(ad));
             Assert.Equal(ad, giris.stokAdi.Text);
             Assert.Equal("10", giris.stokMevcut.Text);
+            sql.CommScalar("UPDATE STOK SET st_adet=8 WHERE st_id=" + id);
             Ui.Al<CalcEdit>(giris, "stokGelen").EditValue = 5m;
             Assert.Equal(new[] { "GİRİŞ TAMAMLANDI" }, Ui.Calistir(() => Ui.Cagir(giris, "stokKaydet_Click")));
             Assert.True(giris.IsDisposed);
-            Assert.Equal(15, Adet(id));
+            Assert.Equal(13, Adet(id));
 
             giris = oku(muadil);
             Assert.Equal(ad, giris.stokAdi.Text);
+            sql.CommScalar("UPDATE STOK SET st_adet=15 WHERE st_id=" + id);
             Ui.Al<CalcEdit>(giris, "stokGelen").EditValue = 3m;
             Ui.Cagir(giris, "stokHizliKayit_Click");
             Assert.Equal(18, Adet(id));

@@ -165,9 +165,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
     }
 
-    // Row handle i is row i of the DataView over the data source, in the order shown (sort and filter applied).
+    // Row handle i is row i of the DataView over the data source, in the order shown (sort and filter applied);
+    // the auto-filter row, focused while one of its boxes is, has a negative handle.
     public class GridView : BaseView
     {
+        const int FilterRowHandle = -2147483646;
         DataView data;
         int focused = -1;
         GridColumn focusedColumn;
@@ -195,7 +197,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int FocusedRowHandle
         {
             get => focused;
-            set { focused = RowCount == 0 ? -1 : Math.Max(0, Math.Min(value, RowCount - 1)); Sync(); }
+            set { focused = value == FilterRowHandle ? value : RowCount == 0 ? -1 : Math.Max(0, Math.Min(value, RowCount - 1)); Sync(); }
         }
 
         public GridColumn FocusedColumn
@@ -264,7 +266,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (data != null)
                 data.RowFilter = string.Join(" AND ", filters.Where(f => f.Value != "" && data.Table.Columns.Contains(f.Key))
                     .Select(f => "Convert([" + f.Key + "], 'System.String') LIKE '" + Like(f.Value) + "%'"));
-            focused = RowCount == 0 ? -1 : 0;
+            if (focused != FilterRowHandle) focused = RowCount == 0 ? -1 : 0;
             Sync();
         }
 
@@ -281,14 +283,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             DataGridView d = g.Grid;
             d.CurrentCellChanged += (s, e) =>
             {
-                if (syncing || pending || d.CurrentCell == null || GridControl.MainView != this) return;
+                if (syncing || pending || d.CurrentCell == null || GridControl.MainView != this || g.FilterRow.ContainsFocus) return;
                 focused = d.CurrentCell.RowIndex;
                 focusedColumn = Col(d.CurrentCell.ColumnIndex);
                 d.InvalidateRow(focused);
             };
             d.CellMouseDown += (s, e) =>
             {
-                if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0) d.CurrentCell = d[e.ColumnIndex, e.RowIndex];
+                if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+                focused = e.RowIndex;
+                if (e.Button == MouseButtons.Right) d.CurrentCell = d[e.ColumnIndex, e.RowIndex];
             };
             d.CellMouseClick += (s, e) => { if (e.RowIndex >= 0) RowClick?.Invoke(this, new RowClickEventArgs(e, e.RowIndex)); };
             d.CellBeginEdit += (s, e) => e.Cancel = OptionsBehavior.ReadOnly || !Col(e.ColumnIndex).OptionsColumn.AllowEdit;
@@ -411,6 +415,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 foreach (GridColumn c in Columns.List)
                 {
                     var box = new TextBox { Tag = c };
+                    box.Enter += (s, e) => focused = FilterRowHandle;
                     box.TextChanged += (s, e) =>
                     {
                         filters.TryGetValue(c.FieldName, out string old);
