@@ -105,7 +105,7 @@ namespace GARNOMEX
 
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            // Zero means no row has been picked since the form opened, so nothing is deleted.
+            // Zero means no row was picked when the menu opened, so nothing is deleted.
             // Deletion is soft: st_iptal is set to 1, and the list query hides those rows.
             if (stokGridRow != 0)
             {
@@ -140,9 +140,9 @@ namespace GARNOMEX
 
         private void contextMenuStrip2_Opening(object sender, CancelEventArgs e)
         {
-            // With no rows, GetRowCellValue would have nothing to read, so the last picked id is
-            // kept. Negative handles, such as the auto-filter row or group rows, are skipped as
-            // well.
+            // With no rows, GetRowCellValue would have nothing to read, so no item is picked.
+            // Negative handles, such as the auto-filter row or group rows, pick none either.
+            stokGridRow = 0;
             if (stokGrid.RowCount != 0)
             {
                 int rowHandle = this.stokGrid.FocusedRowHandle;
