@@ -16,7 +16,7 @@ namespace GARNOMEX
         SqlConnecitonClass sql = new SqlConnecitonClass();
         public int  satis { get; set; }
         public int kod { get; set; }
-        private void SatisRaporlari_Load(object sender, EventArgs e)
+        private void SatisRaporDetay_Load(object sender, EventArgs e)
         {
             SqlConnecitonClass.Baglan();
             // Code 1 means all-sales mode. These menu items are hidden because they work on the

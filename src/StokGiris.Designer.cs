@@ -145,7 +145,7 @@ namespace GARNOMEX
             this.stokAraBarkod.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
             this.stokAraBarkod.Size = new System.Drawing.Size(264, 29);
             this.stokAraBarkod.TabIndex = 0;
-            this.stokAraBarkod.KeyDown += new System.Windows.Forms.KeyEventHandler(this.stokAraBarkod_KeyDown_1);
+            this.stokAraBarkod.KeyDown += new System.Windows.Forms.KeyEventHandler(this.stokAraBarkod_KeyDown);
             // 
             // stokGelen
             // 

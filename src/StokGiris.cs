@@ -88,7 +88,7 @@ namespace GARNOMEX
             }
         }
 
-        private void stokAraBarkod_KeyDown_1(object sender, KeyEventArgs e)
+        private void stokAraBarkod_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
                 barkodAra = stokAraBarkod.Text;

@@ -52,7 +52,7 @@ namespace GARNOMEX
             this.zamYuzde.Size = new System.Drawing.Size(92, 40);
             this.zamYuzde.TabIndex = 6;
             this.zamYuzde.Text = "ZAM";
-            this.zamYuzde.Click += new System.EventHandler(this.proAciklamaKaydet_Click);
+            this.zamYuzde.Click += new System.EventHandler(this.zamYuzde_Click);
             // 
             // stokGridControl
             // 
@@ -258,7 +258,7 @@ namespace GARNOMEX
             this.Name = "TopluFiyatGuncelle";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "TOPLU FİYAT GÜNCELLEME";
-            this.Load += new System.EventHandler(this.TeklifAcklama_Load);
+            this.Load += new System.EventHandler(this.TopluFiyatGuncelle_Load);
             ((System.ComponentModel.ISupportInitialize)(this.stokGridControl)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.stokGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.kategori.Properties)).EndInit();

@@ -31,14 +31,14 @@ namespace GARNOMEX
         /// <summary>
         /// The connection is set up before both fill methods, because they query straight away.
         /// </summary>
-        private void TeklifAcklama_Load(object sender, EventArgs e)
+        private void TopluFiyatGuncelle_Load(object sender, EventArgs e)
         {
             SqlConnecitonClass.Baglan();
             Doldur();
             KategoriDoldur();
         }
 
-        private void proAciklamaKaydet_Click(object sender, EventArgs e)
+        private void zamYuzde_Click(object sender, EventArgs e)
         {
             // An empty amount editor makes the click do nothing, and no message is shown.
             if (calcEdit1.EditValue!=null)

@@ -163,7 +163,7 @@ namespace GARNOMEX.Tests
             string barkod = Yeni("YENİBARKOD"), ad = Yeni("YENİ ÜRÜN");
             var giris = Ui.Ac(new StokGiris());
             Ui.Al<TextEdit>(giris, "stokAraBarkod").Text = barkod;
-            var mesajlar = Ui.Calistir(() => Ui.Cagir(giris, "stokAraBarkod_KeyDown_1", null, new KeyEventArgs(Keys.Enter)), f =>
+            var mesajlar = Ui.Calistir(() => Ui.Cagir(giris, "stokAraBarkod_KeyDown", null, new KeyEventArgs(Keys.Enter)), f =>
             {
                 Assert.Equal(barkod, Ui.Al<TextEdit>(f, "barkod").Text);
                 Ui.Cagir(f, "simpleButton1_Click");
@@ -272,14 +272,14 @@ namespace GARNOMEX.Tests
             int a = Stok(Yeni("TOPLU"), satis: 100, ana: k1), b = Stok(Yeni("TOPLU"), satis: 100, ana: k2);
             Ui.Ac(new StokTablo());
             var form = Ui.Ac(new TopluFiyatGuncelle());
-            string[] dugmeler = { "proAciklamaKaydet_Click", "zamTL_Click", "indirimYuzde_Click", "indirimTl_Click" };
+            string[] dugmeler = { "zamYuzde_Click", "zamTL_Click", "indirimYuzde_Click", "indirimTl_Click" };
             decimal[] tutarlar = { 10, 5, 10, 3.5m };
             double[] sonra = { 110, 115, 103.5, 100 };
 
             Assert.Equal(new[] { "Kategori Seçiniz" }, Ui.Calistir(() =>
             {
                 Ui.Al<CalcEdit>(form, "calcEdit1").EditValue = 10m;
-                Ui.Cagir(form, "proAciklamaKaydet_Click");
+                Ui.Cagir(form, "zamYuzde_Click");
             }));
             Assert.Equal(100, Fiyat(a));
 
@@ -313,7 +313,7 @@ namespace GARNOMEX.Tests
             {
                 var f = Ui.Ac(new StokGiris());
                 Ui.Al<TextEdit>(f, "stokAraBarkod").Text = kod;
-                Ui.Cagir(f, "stokAraBarkod_KeyDown_1", null, new KeyEventArgs(Keys.Enter));
+                Ui.Cagir(f, "stokAraBarkod_KeyDown", null, new KeyEventArgs(Keys.Enter));
                 return f;
             };
 
