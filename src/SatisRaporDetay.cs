@@ -61,12 +61,12 @@ namespace GARNOMEX
             this.gridView1.Appearance.HeaderPanel.FontSizeDelta = 6;
             for (int i = 0; i < gridView1.Columns.Count; i++)
             {
-                string Type = gridView1.Columns[i].ColumnType.ToString();
+                string tip = gridView1.Columns[i].ColumnType.ToString();
                 this.gridView1.Columns[i].OptionsColumn.AllowEdit = false;
                 gridView1.Columns[i].OptionsFilter.FilterPopupMode = DevExpress.XtraGrid.Columns.FilterPopupMode.CheckedList;
                 // Only floating and decimal columns get two-decimal formatting and a Sum in the
                 // footer. Integer columns such as ADET are left unsummed.
-                if (Type == "System.Double" || Type == "System.Decimal")
+                if (tip == "System.Double" || tip == "System.Decimal")
                 {
                     gridView1.Columns[i].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
                     gridView1.Columns[i].DisplayFormat.FormatString = "n2";
@@ -141,10 +141,10 @@ namespace GARNOMEX
             this.gridView1.Appearance.HeaderPanel.FontSizeDelta = 6;
             for (int i = 0; i < gridView1.Columns.Count; i++)
             {
-                string Type = gridView1.Columns[i].ColumnType.ToString();
+                string tip = gridView1.Columns[i].ColumnType.ToString();
                 this.gridView1.Columns[i].OptionsColumn.AllowEdit = false;
                 gridView1.Columns[i].OptionsFilter.FilterPopupMode = DevExpress.XtraGrid.Columns.FilterPopupMode.CheckedList;
-                if (Type == "System.Double" || Type == "System.Decimal")
+                if (tip == "System.Double" || tip == "System.Decimal")
                 {
                     gridView1.Columns[i].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
                     gridView1.Columns[i].DisplayFormat.FormatString = "n2";
@@ -203,12 +203,12 @@ namespace GARNOMEX
                         sql.CommScalar("DELETE FROM SATISLAR WHERE s_id=" + satis + "");
                     // Finds the already open sales list by form name and reloads it, so its totals
                     // show the changed sale.
-                    SatisRaporlari y =(SatisRaporlari)System.Windows.Forms.Application.OpenForms["SatisRaporlari"];
+                    SatisRaporlari satisRapor = (SatisRaporlari)System.Windows.Forms.Application.OpenForms["SatisRaporlari"];
                     // In all-sales mode only this grid is reloaded. The other branch refreshes
                     // both the list and this sale's lines.
                     if (kod != 1)
                     {
-                        y.SatisTablo();
+                        satisRapor.SatisTablo();
                         this.SatisTablo();
                     }
                     else
@@ -228,12 +228,12 @@ namespace GARNOMEX
             rowId = 0;
             if (gridView1.RowCount != 0)
             {
-                int rowID = gridView1.FocusedRowHandle;
+                int satir = gridView1.FocusedRowHandle;
                 // Only non-negative handles are data rows. On group or filter rows, or an empty
                 // grid, rowId stays 0 and the actions do nothing.
-                if (rowID == 0 || rowID > 0)
+                if (satir == 0 || satir > 0)
                 {
-                    rowId = Convert.ToInt32((gridView1.GetRowCellValue(rowID, "ID").ToString()));
+                    rowId = Convert.ToInt32((gridView1.GetRowCellValue(satir, "ID").ToString()));
                     // In all-sales mode the line's own sale is the one the actions adjust.
                     if (kod == 1)
                         satis = Convert.ToInt32(sql.CommScalar("SELECT sts_satis_id FROM SATIS_HAREKETLERI WHERE sts_id=@id", new System.Data.SqlClient.SqlParameter("@id", rowId)));
@@ -350,10 +350,10 @@ namespace GARNOMEX
                     sql.CommScalar("UPDATE STOK SET st_adet=st_adet+CAST('" + adet.Replace(',', '.') + "' AS FLOAT) WHERE st_id=" + stok + "");
                     if (Convert.ToInt32(sql.CommScalar("SELECT COUNT(*) FROM SATIS_HAREKETLERI WHERE sts_satis_id=@satis", new System.Data.SqlClient.SqlParameter("@satis", satis))) == 0)
                         sql.CommScalar("DELETE FROM SATISLAR WHERE s_id=" + satis + "");
-                    var y=(SatisRaporlari)System.Windows.Forms.Application.OpenForms["SatisRaporlari"];
+                    var satisRapor = (SatisRaporlari)System.Windows.Forms.Application.OpenForms["SatisRaporlari"];
                     if (kod != 1)
                     {
-                        y.SatisTablo();
+                        satisRapor.SatisTablo();
                         this.SatisTablo();
                     }
                     else

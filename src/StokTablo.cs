@@ -16,7 +16,7 @@ namespace GARNOMEX
 {
     public partial class StokTablo : XtraForm
     {
-        int stokGridRow = 0, index1;
+        int stokGridRow = 0, duzenlenenSatir;
         string filterString = null, pcKullanici;
 
         SqlConnecitonClass sql = new SqlConnecitonClass();
@@ -49,11 +49,11 @@ namespace GARNOMEX
             // an int gets no footer sum.
             for (int i = 0; i < stokGrid.Columns.Count; i++)
             {
-                string deger1 = stokGrid.Columns[i].ColumnType.ToString();
+                string tip = stokGrid.Columns[i].ColumnType.ToString();
                 // Only the columns that ValidatingEditor writes back can be edited.
                 stokGrid.Columns[i].OptionsColumn.AllowEdit = stokGrid.Columns[i].FieldName == "ADET" || stokGrid.Columns[i].FieldName == "ALIŞ_FİYATI" || stokGrid.Columns[i].FieldName == "SATIŞ_FİYATI";
                 this.stokGrid.Columns[i].OptionsFilter.FilterPopupMode = DevExpress.XtraGrid.Columns.FilterPopupMode.CheckedList;
-                if (deger1 == "System.Double" || deger1 == "System.Decimal")
+                if (tip == "System.Double" || tip == "System.Decimal")
                 {
                     this.stokGrid.Columns[i].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
                     this.stokGrid.Columns[i].DisplayFormat.FormatString = "n2";
@@ -72,7 +72,7 @@ namespace GARNOMEX
             // Focus goes back near the edited row by handle, one below the stored handle, after
             // the reload. Handles follow the current sort and filter, so this is the same position
             // in the view and not the same record.
-            this.stokGrid.FocusedRowHandle = index1 + 1 ;
+            this.stokGrid.FocusedRowHandle = duzenlenenSatir + 1 ;
 
         }
 
@@ -112,8 +112,8 @@ namespace GARNOMEX
                 // The filter is saved before the dialog so the reload after deletion keeps the
                 // user's filter.
                 filterString = stokGrid.ActiveFilterString;
-                DialogResult drustu = MessageBox.Show("SİLMEK İSTİYOR MUSUNUZ?", "SİLME İŞLEMİ", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (drustu == DialogResult.Yes)
+                DialogResult cevap = MessageBox.Show("SİLMEK İSTİYOR MUSUNUZ?", "SİLME İŞLEMİ", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (cevap == DialogResult.Yes)
                 {
                     sql.CommScalar("UPDATE STOK SET st_iptal=1 WHERE st_id=" + stokGridRow);
                     this.StokDoldur();
@@ -178,23 +178,23 @@ namespace GARNOMEX
 
         private void simpleButton1_Click(object sender, EventArgs e)
         {
-            PrintableComponentLink TrashableItems = new PrintableComponentLink(); //this printableComponentLink will be used to send the grid to the printingsystem  
-            TrashableItems.Component = stokGridControl; //set the grid to print  
-            TrashableItems.PageHeaderFooter = true; //we need the header footer on each print page  
+            PrintableComponentLink link = new PrintableComponentLink(); //this printableComponentLink will be used to send the grid to the printingsystem  
+            link.Component = stokGridControl; //set the grid to print  
+            link.PageHeaderFooter = true; //we need the header footer on each print page  
             PrintingSystem printingSystem1 = new PrintingSystem(); //we need a report to add our component to  
-            TrashableItems.PrintingSystem = printingSystem1;
+            link.PrintingSystem = printingSystem1;
 
             // The image path is relative to the working directory; a missing file throws before
             // the preview opens.
             Image image = Image.FromFile("firma_baslik1.png");
-            TrashableItems.Images.Add(image);
+            link.Images.Add(image);
             PageHeaderArea pageHeaderArea1 = new PageHeaderArea();
             pageHeaderArea1.Content.AddRange(new String[] { "[Image 0]" });
-            TrashableItems.PageHeaderFooter = new DevExpress.XtraPrinting.PageHeaderFooter(pageHeaderArea1, null);
+            link.PageHeaderFooter = new DevExpress.XtraPrinting.PageHeaderFooter(pageHeaderArea1, null);
             // The top margin leaves room for the header image.
-            TrashableItems.Margins.Top = 100 + 5;
-            TrashableItems.RtfReportHeader = "STOK LİSTESİ";
-            TrashableItems.ShowPreview();
+            link.Margins.Top = 100 + 5;
+            link.RtfReportHeader = "STOK LİSTESİ";
+            link.ShowPreview();
         }
 
         private void exceldenAlToolStripMenuItem_Click(object sender, EventArgs e)
@@ -237,9 +237,9 @@ namespace GARNOMEX
                         // The row id is read again here and not taken from the click handlers,
                         // because a cell can be edited by keyboard without a row click or a menu
                         // opening.
-                        index1 = this.stokGrid.FocusedRowHandle;
-                        if (index1 == 0 || index1 > 0)
-                            stokGridRow = Convert.ToInt32(this.stokGrid.GetRowCellValue(index1, "ID").ToString());
+                        duzenlenenSatir = this.stokGrid.FocusedRowHandle;
+                        if (duzenlenenSatir == 0 || duzenlenenSatir > 0)
+                            stokGridRow = Convert.ToInt32(this.stokGrid.GetRowCellValue(duzenlenenSatir, "ID").ToString());
                         string dege = result.ToString();
                         // Whatever the culture, the decimal comma is swapped for a dot so that SQL
                         // reads the literal as a number; a value of 12,5 is sent as CAST(12.5 AS
@@ -278,9 +278,9 @@ namespace GARNOMEX
                     }
                     else
                     {
-                        index1 = this.stokGrid.FocusedRowHandle;
-                        if (index1 == 0 || index1 > 0)
-                            stokGridRow = Convert.ToInt32(this.stokGrid.GetRowCellValue(index1, "ID").ToString());
+                        duzenlenenSatir = this.stokGrid.FocusedRowHandle;
+                        if (duzenlenenSatir == 0 || duzenlenenSatir > 0)
+                            stokGridRow = Convert.ToInt32(this.stokGrid.GetRowCellValue(duzenlenenSatir, "ID").ToString());
                         string dege = result.ToString();
                         sql.CommScalar("UPDATE STOK SET st_fiyat_alis=CAST(" + dege.Replace(',', '.') + " AS FLOAT) WHERE st_id=" + stokGridRow);
                         filterString = stokGrid.ActiveFilterString;
@@ -308,9 +308,9 @@ namespace GARNOMEX
                     }
                     else
                     {
-                        index1 = this.stokGrid.FocusedRowHandle;
-                        if (index1 == 0 || index1 > 0)
-                            stokGridRow = Convert.ToInt32(this.stokGrid.GetRowCellValue(index1, "ID").ToString());
+                        duzenlenenSatir = this.stokGrid.FocusedRowHandle;
+                        if (duzenlenenSatir == 0 || duzenlenenSatir > 0)
+                            stokGridRow = Convert.ToInt32(this.stokGrid.GetRowCellValue(duzenlenenSatir, "ID").ToString());
                         string dege = result.ToString();
                         sql.CommScalar("UPDATE STOK SET st_fiyat_satis=CAST(" + dege.Replace(',', '.') + " AS FLOAT) WHERE st_id=" + stokGridRow);
                         filterString = stokGrid.ActiveFilterString;
