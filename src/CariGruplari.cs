@@ -102,8 +102,7 @@ namespace GARNOMEX
 
         private void KartOku()
         {
-            DataTable dt = new DataTable();
-            dt = sql.ShowTable("SELECT cg_adi AS ADI,cg_iskonto AS ISKONTO FROM CARI_GRUPLARI WHERE cg_id=" + rowId + "");
+            DataTable dt = sql.ShowTable("SELECT cg_adi AS ADI,cg_iskonto AS ISKONTO FROM CARI_GRUPLARI WHERE cg_id=" + rowId + "");
             if (dt.Rows.Count > 0)
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -122,8 +121,7 @@ namespace GARNOMEX
                 int satir = gridView1.FocusedRowHandle;
                 if (satir == 0 || satir > 0)
                 {
-                    string rowInfo = gridView1.GetRowCellValue(satir, "ID").ToString();
-                    rowId = Convert.ToInt32(rowInfo.ToString());
+                    rowId = Convert.ToInt32(gridView1.GetRowCellValue(satir, "ID").ToString());
                 }
             }
         }

@@ -144,7 +144,7 @@ namespace GARNOMEX
         {
             cariGridRow = 0;
             if (cariGrid.RowCount == 0) return;
-            int r1 = (int)cariGrid.FocusedRowHandle;
+            int r1 = cariGrid.FocusedRowHandle;
             // Negative handles, such as the auto-filter row or group rows, are skipped. No
             // customer is then chosen, and the menu handlers do nothing.
             if (r1 == 0 || r1 > 0)            
@@ -160,7 +160,7 @@ namespace GARNOMEX
         private void cariGridControl_DoubleClick(object sender, EventArgs e)
         {
             if (cariGrid.RowCount == 0) return;
-            int r1 = (int)cariGrid.FocusedRowHandle;
+            int r1 = cariGrid.FocusedRowHandle;
             // With a negative focused handle, such as the auto-filter row, no payment form opens.
             if (r1 == 0 || r1 > 0)
                 cariGridRow = Convert.ToInt32(cariGrid.GetRowCellValue(r1, "ID").ToString());

@@ -97,7 +97,6 @@ namespace GARNOMEX
                 {
                     SqlConnecitonClass.Baglan();
 
-                    string machineName = Environment.MachineName;
                     int kontol = Convert.ToInt32(sql.CommScalar("SELECT COUNT(*) FROM KULLANICI"));
                     if (kontol >= 1)
                     {
@@ -117,7 +116,6 @@ namespace GARNOMEX
                     {
                         SqlConnecitonClass.Baglan();
 
-                        string machineName = Environment.MachineName;
                         int kontol = Convert.ToInt32(sql.CommScalar("SELECT COUNT(*) FROM KULLANICI"));
                         if (kontol >= 1)
                         {

@@ -92,7 +92,7 @@ namespace GARNOMEX
             link.Images.Add(Image.FromFile("ruzgar_baslik1.png"));
             DevExpress.XtraPrinting.PageHeaderArea area = new DevExpress.XtraPrinting.PageHeaderArea();
             area.Content.AddRange(new string[] { "[Image 0]"});
-            link.PageHeaderFooter = (new DevExpress.XtraPrinting.PageHeaderFooter(area, null));
+            link.PageHeaderFooter = new DevExpress.XtraPrinting.PageHeaderFooter(area, null);
             // The top margin leaves room for the header image placed in the page header.
             link.Margins.Top = 105;
             link.RtfReportHeader = "SATIŞ RAPORU";
@@ -113,7 +113,7 @@ namespace GARNOMEX
             link.Images.Add(Image.FromFile("ruzgar_baslik1.png"));
             DevExpress.XtraPrinting.PageHeaderArea area = new DevExpress.XtraPrinting.PageHeaderArea();
             area.Content.AddRange(new string[] { "[Image 0]" });
-            link.PageHeaderFooter = (new DevExpress.XtraPrinting.PageHeaderFooter(area, null));
+            link.PageHeaderFooter = new DevExpress.XtraPrinting.PageHeaderFooter(area, null);
             link.Margins.Top = 105;
             link.RtfReportHeader = "SATIŞ RAPORU";
             link.ShowPreview();
@@ -194,7 +194,7 @@ namespace GARNOMEX
                     // The customer's balance goes down by the same line total, so the balance and
                     // the account movement change together.
                     string toplam = (float.Parse(bakiye) - float.Parse(fiyat)).ToString();
-                    sql.CommScalar("UPDATE CARILER SET c_bakiye=CAST(" + toplam.ToString().Replace(',', '.') + " AS FLOAT) WHERE c_id=" + unvan + "");
+                    sql.CommScalar("UPDATE CARILER SET c_bakiye=CAST(" + toplam.Replace(',', '.') + " AS FLOAT) WHERE c_id=" + unvan + "");
                     // Stock goes up by the full sold quantity of the line.
                     sql.CommScalar("UPDATE STOK SET st_adet=st_adet+CAST(" + adet.Replace(',', '.') + " AS FLOAT) WHERE st_id=" + stok + "");
                     // When the sale has no lines left, its header row in SATISLAR is removed as
@@ -233,7 +233,7 @@ namespace GARNOMEX
                 // grid, rowId stays 0 and the actions do nothing.
                 if (satir == 0 || satir > 0)
                 {
-                    rowId = Convert.ToInt32((gridView1.GetRowCellValue(satir, "ID").ToString()));
+                    rowId = Convert.ToInt32(gridView1.GetRowCellValue(satir, "ID").ToString());
                     // In all-sales mode the line's own sale is the one the actions adjust.
                     if (kod == 1)
                         satis = Convert.ToInt32(sql.CommScalar("SELECT sts_satis_id FROM SATIS_HAREKETLERI WHERE sts_id=@id", new System.Data.SqlClient.SqlParameter("@id", rowId)));
@@ -272,7 +272,7 @@ namespace GARNOMEX
                         sql.CommScalar("UPDATE CARI_HAREKETLER SET ch_ucret=CAST('" + tutarc.Replace(',', '.') + "' AS FLOAT) WHERE ch_id=" + cari + "");
                         string bakiye = sql.CommScalar("SELECT c_bakiye FROM CARILER WHERE c_id=" + unvan + "").ToString();
                         string toplam = (float.Parse(bakiye) - float.Parse(tutar)).ToString();
-                        sql.CommScalar("UPDATE CARILER SET c_bakiye=CAST('" + toplam.ToString().Replace(',', '.') + "' AS FLOAT) WHERE c_id=" + unvan + "");
+                        sql.CommScalar("UPDATE CARILER SET c_bakiye=CAST('" + toplam.Replace(',', '.') + "' AS FLOAT) WHERE c_id=" + unvan + "");
                         sql.CommScalar("UPDATE STOK SET st_adet=st_adet+CAST('" + adet.Replace(',', '.') + "' AS FLOAT) WHERE st_id=" + stok + "");
                     }
                     else
@@ -297,7 +297,7 @@ namespace GARNOMEX
                         sql.CommScalar("UPDATE CARI_HAREKETLER SET ch_ucret=CAST('" + tutarc.Replace(',', '.') + "' AS FLOAT) WHERE ch_id=" + cari + "");
                         string bakiye = sql.CommScalar("SELECT c_bakiye FROM CARILER WHERE c_id=" + unvan + "").ToString();
                         string toplam = (float.Parse(bakiye) - float.Parse(tutar)).ToString();
-                        sql.CommScalar("UPDATE CARILER SET c_bakiye=CAST('" + toplam.ToString().Replace(',', '.') + "' AS FLOAT) WHERE c_id=" + unvan + "");
+                        sql.CommScalar("UPDATE CARILER SET c_bakiye=CAST('" + toplam.Replace(',', '.') + "' AS FLOAT) WHERE c_id=" + unvan + "");
                         // Exactly one unit goes back to stock, matching the single unit returned.
                         sql.CommScalar("UPDATE STOK SET st_adet=st_adet+1 WHERE st_id=" + stok + "");
                     }
@@ -345,7 +345,7 @@ namespace GARNOMEX
                     sql.CommScalar("UPDATE CARI_HAREKETLER SET ch_ucret=CAST('" + tutarc.Replace(',', '.') + "' AS FLOAT) WHERE ch_id=" + cari + "");
                     string bakiye = sql.CommScalar("SELECT c_bakiye FROM CARILER WHERE c_id=" + unvan + "").ToString();
                     string toplam = (float.Parse(bakiye) - float.Parse(fiyat)).ToString();
-                    sql.CommScalar("UPDATE CARILER SET c_bakiye=CAST('" + toplam.ToString().Replace(',', '.') + "' AS FLOAT) WHERE c_id=" + unvan + "");
+                    sql.CommScalar("UPDATE CARILER SET c_bakiye=CAST('" + toplam.Replace(',', '.') + "' AS FLOAT) WHERE c_id=" + unvan + "");
                     // The full quantity that was read before the delete goes back to stock.
                     sql.CommScalar("UPDATE STOK SET st_adet=st_adet+CAST('" + adet.Replace(',', '.') + "' AS FLOAT) WHERE st_id=" + stok + "");
                     if (Convert.ToInt32(sql.CommScalar("SELECT COUNT(*) FROM SATIS_HAREKETLERI WHERE sts_satis_id=@satis", new System.Data.SqlClient.SqlParameter("@satis", satis))) == 0)
@@ -383,12 +383,10 @@ namespace GARNOMEX
                     // The customer's balance goes down by the whole sale total at once, not line
                     // by line.
                     string toplam = (float.Parse(bakiye) - float.Parse(fiyat)).ToString();
-                    sql.CommScalar("UPDATE CARILER SET c_bakiye=CAST(" + toplam.ToString().Replace(',','.') + " AS FLOAT) WHERE c_id=" + unvan + "");
-                    DataTable dt = new DataTable();
+                    sql.CommScalar("UPDATE CARILER SET c_bakiye=CAST(" + toplam.Replace(',','.') + " AS FLOAT) WHERE c_id=" + unvan + "");
                     // Quantities and stock ids are read before the lines are deleted, so each
                     // item's stock can be restored.
-                    string sqlstr = "SELECT sts_adet AS ADET,sts_stok_id AS STOK FROM SATIS_HAREKETLERI WHERE sts_satis_id=" + satis + "";
-                    dt = sql.ShowTable(sqlstr);
+                    DataTable dt = sql.ShowTable("SELECT sts_adet AS ADET,sts_stok_id AS STOK FROM SATIS_HAREKETLERI WHERE sts_satis_id=" + satis + "");
                     if (dt.Rows.Count > 0)
                     {
                         

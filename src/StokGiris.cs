@@ -31,7 +31,6 @@ namespace GARNOMEX
 
         private void StokKartBarkodOku()
         {
-            DataTable dt = new DataTable();
             string sorgu=null;
             if (aramaTuru == 1)
             {
@@ -42,7 +41,7 @@ namespace GARNOMEX
                 sorgu = "SELECT [st_adi] AS STOK_ADI,[st_adet] AS ADET FROM[dbo].[STOK] LEFT JOIN STOK_MUADIL_KOD ON st_barkod=mu_stok WHERE mu_kod='" + Tirnak(barkodAra) + "'";
             }
             
-            dt = sql.ShowTable(sorgu);
+            DataTable dt = sql.ShowTable(sorgu);
             if (dt.Rows.Count > 0)
             {
                 if (aramaTuru == 2)

@@ -192,7 +192,7 @@ namespace GARNOMEX
             pageHeaderArea1.Content.AddRange(new String[] { "[Image 0]" });
             link.PageHeaderFooter = new DevExpress.XtraPrinting.PageHeaderFooter(pageHeaderArea1, null);
             // The top margin leaves room for the header image.
-            link.Margins.Top = 100 + 5;
+            link.Margins.Top = 105;
             link.RtfReportHeader = "STOK LİSTESİ";
             link.ShowPreview();
         }
@@ -240,11 +240,10 @@ namespace GARNOMEX
                         duzenlenenSatir = this.stokGrid.FocusedRowHandle;
                         if (duzenlenenSatir == 0 || duzenlenenSatir > 0)
                             stokGridRow = Convert.ToInt32(this.stokGrid.GetRowCellValue(duzenlenenSatir, "ID").ToString());
-                        string dege = result.ToString();
                         // Whatever the culture, the decimal comma is swapped for a dot so that SQL
                         // reads the literal as a number; a value of 12,5 is sent as CAST(12.5 AS
                         // FLOAT).
-                        sql.CommScalar("UPDATE STOK SET st_adet=CAST(" + dege.Replace(',','.') + " AS FLOAT) WHERE st_id=" + stokGridRow);
+                        sql.CommScalar("UPDATE STOK SET st_adet=CAST(" + result.ToString().Replace(',','.') + " AS FLOAT) WHERE st_id=" + stokGridRow);
                         // The filter is saved before the reload because StokDoldur clears the
                         // columns, and that drops the active filter.
                         filterString = stokGrid.ActiveFilterString;
@@ -281,8 +280,7 @@ namespace GARNOMEX
                         duzenlenenSatir = this.stokGrid.FocusedRowHandle;
                         if (duzenlenenSatir == 0 || duzenlenenSatir > 0)
                             stokGridRow = Convert.ToInt32(this.stokGrid.GetRowCellValue(duzenlenenSatir, "ID").ToString());
-                        string dege = result.ToString();
-                        sql.CommScalar("UPDATE STOK SET st_fiyat_alis=CAST(" + dege.Replace(',', '.') + " AS FLOAT) WHERE st_id=" + stokGridRow);
+                        sql.CommScalar("UPDATE STOK SET st_fiyat_alis=CAST(" + result.ToString().Replace(',', '.') + " AS FLOAT) WHERE st_id=" + stokGridRow);
                         filterString = stokGrid.ActiveFilterString;
                         this.StokDoldur();
                     }
@@ -311,8 +309,7 @@ namespace GARNOMEX
                         duzenlenenSatir = this.stokGrid.FocusedRowHandle;
                         if (duzenlenenSatir == 0 || duzenlenenSatir > 0)
                             stokGridRow = Convert.ToInt32(this.stokGrid.GetRowCellValue(duzenlenenSatir, "ID").ToString());
-                        string dege = result.ToString();
-                        sql.CommScalar("UPDATE STOK SET st_fiyat_satis=CAST(" + dege.Replace(',', '.') + " AS FLOAT) WHERE st_id=" + stokGridRow);
+                        sql.CommScalar("UPDATE STOK SET st_fiyat_satis=CAST(" + result.ToString().Replace(',', '.') + " AS FLOAT) WHERE st_id=" + stokGridRow);
                         filterString = stokGrid.ActiveFilterString;
                         this.StokDoldur();
                     }

@@ -73,7 +73,7 @@ namespace GARNOMEX
                         // this update touched.
                         Doldur(Convert.ToInt32(kategori.EditValue));
                     }
-                    else { MessageBox.Show("Kategori Seçiniz", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);; }
+                    else { MessageBox.Show("Kategori Seçiniz", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
 
                 }
 
@@ -208,7 +208,7 @@ namespace GARNOMEX
                         frm.StokDoldur();
                         Doldur(Convert.ToInt32(kategori.EditValue));
                     }
-                    else { MessageBox.Show("Kategori Seçiniz", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);; }
+                    else { MessageBox.Show("Kategori Seçiniz", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
 
                 }
 
@@ -244,7 +244,7 @@ namespace GARNOMEX
                         frm.StokDoldur();
                         Doldur(Convert.ToInt32(kategori.EditValue));
                     }
-                    else { MessageBox.Show("Kategori Seçiniz", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);; }
+                    else { MessageBox.Show("Kategori Seçiniz", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
 
                 }
 
@@ -280,7 +280,7 @@ namespace GARNOMEX
                         frm.StokDoldur();
                         Doldur(Convert.ToInt32(kategori.EditValue));
                     }
-                    else { MessageBox.Show("Kategori Seçiniz", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);; }
+                    else { MessageBox.Show("Kategori Seçiniz", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
 
                 }
 
